@@ -1,0 +1,29 @@
+using UnityEngine;
+using Xunit;
+
+public class RaceStartTests : Scene
+{
+	[Fact]
+	public void J11_SavedCarIsKeptFrozenAndReleasedAtGo()
+	{
+		PlayerPrefs.SetInt("XSelectedCar", 5);
+		var race = Open<XSceneController>();
+
+		Assert.True(race.XCar5.activeSelf);
+		Assert.Same(race.XCar5, race.XSPawnedPlayerCar);
+		Assert.True(race.XCar4 == null && race.XCar24 == null);
+		Assert.Same(race.XCar5.transform, race.XRCCCam.GetComponent<RCC_Camera>().playerCar);
+		Assert.Same(race.XCar5.GetComponent<RCC_CarControllerV3>(), race.XHUD.GetComponent<RCC_MobileButtons>().carControllers);
+		Assert.Equal(RigidbodyConstraints.FreezePosition, race.XAICar3.GetComponent<Rigidbody>().constraints);
+
+		Engine.Run(1);
+		Assert.Equal("3", TextOf(race.XStartText));
+		Engine.Run(1.7f);
+		Assert.Equal("1", TextOf(race.XStartText));
+		Assert.Equal(RigidbodyConstraints.FreezePosition, race.XCar5.GetComponent<Rigidbody>().constraints);
+		Engine.Run(0.2f);
+		Assert.Equal("GO!", TextOf(race.XStartText));
+		Assert.Equal(RigidbodyConstraints.None, race.XCar5.GetComponent<Rigidbody>().constraints);
+		Assert.Equal(RigidbodyConstraints.None, race.XAICar6.GetComponent<Rigidbody>().constraints);
+	}
+}
