@@ -522,19 +522,23 @@ public class XGarageControl : MonoBehaviour {
 	
 	public void XBrakesLevel1() {
 		
-		// Only cars 1 to 3 keep their own brake choice. For any other car nothing is stored and
-		// the setup is not refreshed, but the rims are still hidden.
+		// Only cars 1 to 3 keep their own brake choice, saved at once under the key that Start
+		// reads back. For any other car nothing is stored and the setup is not refreshed, but the
+		// rims are still hidden.
 		switch(XSelectedQuickRaceCar) {
 		case 1:
 			XSelectedBrakesQ1 = 1;
+			PlayerPrefs.SetInt("XSelectedBrakesQ1", XSelectedBrakesQ1);
 			XUpdateGarageSetup();
 			break;
 		case 2:
 			XSelectedBrakesQ2 = 1;
+			PlayerPrefs.SetInt("XSelectedBrakesQ2", XSelectedBrakesQ2);
 			XUpdateGarageSetup();
 			break;
 		case 3:
 			XSelectedBrakesQ3 = 1;
+			PlayerPrefs.SetInt("XSelectedBrakesQ3", XSelectedBrakesQ3);
 			XUpdateGarageSetup();
 			break;
 		}
@@ -562,14 +566,17 @@ public class XGarageControl : MonoBehaviour {
 		switch(XSelectedQuickRaceCar) {
 		case 1:
 			XSelectedBrakesQ1 = 2;
+			PlayerPrefs.SetInt("XSelectedBrakesQ1", XSelectedBrakesQ1);
 			XUpdateGarageSetup();
 			break;
 		case 2:
 			XSelectedBrakesQ2 = 2;
+			PlayerPrefs.SetInt("XSelectedBrakesQ2", XSelectedBrakesQ2);
 			XUpdateGarageSetup();
 			break;
 		case 3:
 			XSelectedBrakesQ3 = 2;
+			PlayerPrefs.SetInt("XSelectedBrakesQ3", XSelectedBrakesQ3);
 			XUpdateGarageSetup();
 			break;
 		}
@@ -595,14 +602,17 @@ public class XGarageControl : MonoBehaviour {
 		switch(XSelectedQuickRaceCar) {
 		case 1:
 			XSelectedBrakesQ1 = 3;
+			PlayerPrefs.SetInt("XSelectedBrakesQ1", XSelectedBrakesQ1);
 			XUpdateGarageSetup();
 			break;
 		case 2:
 			XSelectedBrakesQ2 = 3;
+			PlayerPrefs.SetInt("XSelectedBrakesQ2", XSelectedBrakesQ2);
 			XUpdateGarageSetup();
 			break;
 		case 3:
 			XSelectedBrakesQ3 = 3;
+			PlayerPrefs.SetInt("XSelectedBrakesQ3", XSelectedBrakesQ3);
 			XUpdateGarageSetup();
 			break;
 		}
@@ -743,6 +753,7 @@ public class XGarageControl : MonoBehaviour {
 		if(XSelectedRimsQ1 < 13) {
 		
 		XSelectedRimsQ1 = XSelectedRimsQ1 + 1;
+		PlayerPrefs.SetInt("XSelectedRimsQ1", XSelectedRimsQ1);
 		
 		XUpdateGarageSetup();
 		
@@ -757,6 +768,7 @@ public class XGarageControl : MonoBehaviour {
 		if(XSelectedRimsQ1 > 1) {
 		
 		XSelectedRimsQ1 = XSelectedRimsQ1 - 1;
+		PlayerPrefs.SetInt("XSelectedRimsQ1", XSelectedRimsQ1);
 		
 		XUpdateGarageSetup();
 		

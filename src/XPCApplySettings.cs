@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows the wheel rim set saved under "XQuickCar1Rims" by activating the four wheels of that set
-/// and deactivating all others. Every one of the 52 rim fields must be assigned, since each is
-/// dereferenced unconditionally.
+/// Shows the wheel rim set that the garage saves under "XSelectedRimsQ1" by activating the four
+/// wheels of that set and deactivating all others. Every one of the 52 rim fields must be
+/// assigned, since each is dereferenced unconditionally.
 /// </summary>
 public class XPCApplySettings : MonoBehaviour {
 	public bool XIsCustomDesign;
@@ -27,7 +27,7 @@ public class XPCApplySettings : MonoBehaviour {
 		if(!XIsCustomDesign){
 			// PlayerPrefs.GetInt returns 0 when the key was never saved, so a fresh install falls
 			// into the default branch and shows set 1.
-			XQuickCar1Rims=PlayerPrefs.GetInt("XQuickCar1Rims");
+			XQuickCar1Rims=PlayerPrefs.GetInt("XSelectedRimsQ1");
 			// All sets are hidden first so exactly one set remains visible after the switch; set
 			// 10 is hidden last, but order does not matter because every set is hidden before any
 			// is shown.

@@ -64,10 +64,10 @@ public static class Scenes
 		},
 		["XGarageControl"] = new Setup
 		{
-			Off = "^X(?!MainPanel).*Panel$",
+			Off = "^X(?!MainPanel).*Panel$|^X(Rims|Brakes|Spoiler)\\d+$",
 			Parts = new[] { ("Text$|^XEngineParts", TextPart), ("^XMainCam$", new[] { typeof(OrbitCamera) }), ("^XColorPicker$", new[] { typeof(ColorPicker) }), ("Body$", new[] { typeof(Renderer) }) },
 		},
-		["XPCApplySettings"] = new Setup(),
+		["XPCApplySettings"] = new Setup { Off = "^XRim" },
 		["XGFXOptimizer"] = new Setup
 		{
 			Off = "^XCalibrationDone$",
