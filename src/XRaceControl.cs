@@ -112,8 +112,20 @@ public class XRaceControl : MonoBehaviour {
 	}
 	public void XShowResultsPanel(int XPos){
 		XRaceResultsPanel.SetActive(true);
-		// The suffix is always "st", so position 2 reads "2st".
-		XRaceResultsText.GetComponent<Text>().text="RACE OVER! YOU \nFINISHED "+XPos+"st!";
+		// The suffix follows the position: 1st, 2nd, 3rd, then "th" for 4th to 7th.
+		string XPosSuffix="th";
+		switch(XPos){
+		case 1:
+			XPosSuffix="st";
+		break;
+		case 2:
+			XPosSuffix="nd";
+		break;
+		case 3:
+			XPosSuffix="rd";
+		break;
+		}
+		XRaceResultsText.GetComponent<Text>().text="RACE OVER! YOU \nFINISHED "+XPos+XPosSuffix+"!";
 	}
 	public void XUnLockThrottleNosBug(){
 		// Clears the gas button's pressed flag so throttle does not stay held; throws if no object
@@ -124,9 +136,73 @@ public class XRaceControl : MonoBehaviour {
 
 
 
+	/// <summary>
+	/// Races the buggy and the time of day saved by the menu. A value outside its range changes
+	/// nothing.
+	/// </summary>
 	void Start () {
 		XSelectedRaceTime=PlayerPrefs.GetInt("XSelectedRaceTime");
 		XSelectedBuggy=PlayerPrefs.GetInt("XSelectedBuggy");
+		switch(XSelectedBuggy){
+		case 1:
+			XSetPlayerBuggy(XPlayerBuggy1);
+		break;
+		case 2:
+			XSetPlayerBuggy(XPlayerBuggy2);
+		break;
+		case 3:
+			XSetPlayerBuggy(XPlayerBuggy3);
+		break;
+		case 4:
+			XSetPlayerBuggy(XPlayerBuggy4);
+		break;
+		case 5:
+			XSetPlayerBuggy(XPlayerBuggy5);
+		break;
+		case 6:
+			XSetPlayerBuggy(XPlayerBuggy6);
+		break;
+		case 7:
+			XSetPlayerBuggy(XPlayerBuggy7);
+		break;
+		}
+		switch(XSelectedRaceTime){
+		case 1:
+			RenderSettings.skybox=XDaySky;
+			XDayLights.SetActive(true);
+			XEveningLights.SetActive(false);
+			XNightLights.SetActive(false);
+		break;
+		case 2:
+			RenderSettings.skybox=XEveningSky;
+			XDayLights.SetActive(false);
+			XEveningLights.SetActive(true);
+			XNightLights.SetActive(false);
+		break;
+		case 3:
+			RenderSettings.skybox=XNightSky;
+			XDayLights.SetActive(false);
+			XEveningLights.SetActive(false);
+			XNightLights.SetActive(true);
+		break;
+		}
+	}
+	/// <summary>
+	/// Shows the chosen buggy and hides the other six, and hands it to the camera and the
+	/// dashboard, as XSinglePlayerControl does for its car.
+	/// </summary>
+	void XSetPlayerBuggy(GameObject XBuggy){
+		XPlayerBuggy1.SetActive(false);
+		XPlayerBuggy2.SetActive(false);
+		XPlayerBuggy3.SetActive(false);
+		XPlayerBuggy4.SetActive(false);
+		XPlayerBuggy5.SetActive(false);
+		XPlayerBuggy6.SetActive(false);
+		XPlayerBuggy7.SetActive(false);
+		XBuggy.SetActive(true);
+		XPlayerBuggy=XBuggy;
+		XRCCMainCamera.GetComponent<RCC_Camera>().SetPlayerCar(XPlayerBuggy);
+		XRCCCanvas.GetComponent<RCC_DashboardInputs>().currentCarController=XPlayerBuggy.GetComponent<RCC_CarControllerV3>();
 	}
 	void Update () {
 		// A timer at or below zero is idle; only a positive value counts down. The bonus panel is

@@ -34,7 +34,7 @@ public static class Scenes
 		},
 		["XRaceControl"] = new Setup
 		{
-			Off = "^X(BonusPanel|BonusCoinText|BonusNitrousText|RaceResultsPanel|PauseMenu|OptionsPanel)$",
+			Off = "^X(BonusPanel|BonusCoinText|BonusNitrousText|RaceResultsPanel|PauseMenu|OptionsPanel|PlayerBuggy\\d|\\w+Lights)$",
 			Empty = "^XPlayerBuggy$",
 			Parts = new[] { ("Text$", TextPart), ("^XPlayerBuggy\\d$", CarPart), ("^XRCCMainCamera$", new[] { typeof(RCC_Camera) }), ("^XRCCCanvas$", new[] { typeof(RCC_DashboardInputs) }) },
 			// The gas button's pressed flag is stuck on, as the throttle bug leaves it.
