@@ -27,6 +27,7 @@ public class bl_CreateItemExample : MonoBehaviour
 
     void CreateItem()
     {
-
+        // The new item goes on the active minimap where this object stands.
+        MiniMap.CreateItem(transform.position);
     }
 }
