@@ -359,9 +359,17 @@ namespace UnityEngine
 			if (o is GameObject g) foreach (var c in g.components) c.destroyed = true;
 		}
 
+		// As in Unity, an exception in a script's message is logged and the engine goes on.
 		static void Call(MonoBehaviour script, string method)
 		{
-			script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+			try
+			{
+				script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+			}
+			catch (Exception e)
+			{
+				Log(e.GetType().Name + ": " + e.Message + " in " + script.GetType().Name + "." + method);
+			}
 		}
 	}
 }
