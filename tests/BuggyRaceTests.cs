@@ -32,4 +32,63 @@ public class BuggyRaceTests : Scene
 		}
 		Assert.True(race.XRaceResultsPanel.activeSelf);
 	}
+
+	[Fact]
+	public void J7_PauseAndOptionsMenus()
+	{
+		var race = Open<XRaceControl>();
+		race.XPauseMenuButton();
+		Assert.True(race.XPauseMenu.activeSelf);
+		race.XOptionsButton();
+		Assert.True(race.XOptionsPanel.activeSelf && !race.XPauseMenu.activeSelf);
+		race.XOptionsButtonBack();
+		Assert.True(race.XPauseMenu.activeSelf && !race.XOptionsPanel.activeSelf);
+		race.XPauseMenuButton();
+		Assert.False(race.XPauseMenu.activeSelf);
+	}
+
+	[Fact]
+	public void J8_CoinPickupIsSavedHiddenAndBackAfterFiveSeconds()
+	{
+		PlayerPrefs.SetInt("XPlayersCoins", 4);
+		var race = Open<XRaceControl>();
+		race.XPowerUpCollected(2, "XCoin");
+		Assert.Equal(5, PlayerPrefs.GetInt("XPlayersCoins"));
+		Assert.True(race.XBonusPanel.activeSelf && race.XBonusCoinText.activeSelf && !race.XBonusNitrousText.activeSelf);
+		Assert.False(race.XPowerUp2.activeSelf);
+		Engine.Run(4.9f);
+		Assert.False(race.XPowerUp2.activeSelf);
+		Engine.Run(0.2f);
+		Assert.True(race.XPowerUp2.activeSelf);
+		Assert.False(race.XBonusPanel.activeSelf);
+	}
+
+	[Fact]
+	public void PickupOutsideOneToSixStillGivesTheBonusAndHidesNothing()
+	{
+		var race = Open<XRaceControl>();
+		race.XPowerUpCollected(7, "XCoin");
+		Assert.Equal(1, PlayerPrefs.GetInt("XPlayersCoins"));
+		Assert.True(race.XBonusPanel.activeSelf);
+		Assert.True(race.XPowerUp1.activeSelf && race.XPowerUp6.activeSelf);
+		Engine.Run(6);
+		Assert.True(race.XBonusPanel.activeSelf);
+	}
+
+	[Fact]
+	public void J9_ResultsResetQuitPrizeAndThrottleUnlock()
+	{
+		var race = Open<XRaceControl>();
+		race.XShowResultsPanel(1);
+		Assert.True(race.XRaceResultsPanel.activeSelf);
+		race.XResetGameButton();
+		Assert.Equal(Application.loadedLevel, LastLevel);
+		race.XQuitGameButton();
+		Assert.Equal("XMainMenuScene2", LastLevel);
+		race.XCollectPrize();
+		Assert.Equal("XPrizeScene", LastLevel);
+		Assert.True(Find("XGasButton").GetComponent<RCC_UIController>().pressing);
+		race.XUnLockThrottleNosBug();
+		Assert.False(Find("XGasButton").GetComponent<RCC_UIController>().pressing);
+	}
 }

@@ -26,4 +26,23 @@ public class RaceStartTests : Scene
 		Assert.Equal(RigidbodyConstraints.None, race.XCar5.GetComponent<Rigidbody>().constraints);
 		Assert.Equal(RigidbodyConstraints.None, race.XAICar6.GetComponent<Rigidbody>().constraints);
 	}
+
+	[Fact]
+	public void WithNoSavedCarCar8RacesAndMissingAICarsAreSkipped()
+	{
+		var race = (XSceneController)Scenes.Build("XSceneController");
+		race.XAICar2 = null;
+		Engine.StartScene();
+		Assert.Equal(8, race.XSelectedCar);
+		Assert.Same(race.XCar8, race.XSPawnedPlayerCar);
+		Assert.Equal(RigidbodyConstraints.FreezePosition, race.XAICar1.GetComponent<Rigidbody>().constraints);
+		Assert.Equal(RigidbodyConstraints.FreezePosition, race.XCar8.GetComponent<Rigidbody>().constraints);
+		Engine.Run(0.4f);
+		Assert.Equal("", TextOf(race.XStartText));
+		Object.Destroy(race.XAICar3);
+		Engine.Run(2.6f);
+		Assert.Equal("", TextOf(race.XStartText));
+		Assert.Equal(RigidbodyConstraints.None, race.XAICar1.GetComponent<Rigidbody>().constraints);
+		Assert.Equal(RigidbodyConstraints.None, race.XCar8.GetComponent<Rigidbody>().constraints);
+	}
 }

@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -21,4 +22,6 @@ public abstract class Scene
 	protected static GameObject Find(string name) => GameObject.Find(name);
 
 	protected static string TextOf(GameObject o) => o.GetComponent<UnityEngine.UI.Text>().text;
+
+	protected static object LastLevel => Engine.LevelsAsked.LastOrDefault();
 }
