@@ -77,6 +77,7 @@ public class BuggyMenuTests : Scene
 		Assert.True(menu.XTrackSelect.activeSelf && menu.XTrack1.activeSelf);
 		menu.XNextTrack();
 		Assert.Equal("Track 2", TextOf(menu.XTrackNameText));
+		Assert.True(menu.XTrack2.activeSelf && !menu.XTrack1.activeSelf);
 		menu.XPreviousTrack();
 		Assert.True(menu.XTrack1.activeSelf && !menu.XTrack2.activeSelf);
 		menu.XGoToRaceOptions();

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -8,7 +10,7 @@ public class CarPickerTests : Scene
 	{
 		var picker = Open<XSelectCarControll>();
 		picker.XNextCar();
-		Assert.True(picker.XCar2.activeSelf && !picker.XCar1.activeSelf);
+		Assert.Equal(new[] { picker.XCar2 }, Engine.Objects.Where(o => o.activeSelf && Regex.IsMatch(o.name, "^XCar\\d+$")));
 		Assert.Equal("TAURUS ST\n235 BHP - FWD", TextOf(picker.XLeftInfoPanelText));
 		Assert.Equal("TOP SPEED 230\n1-100 : 15 s", TextOf(picker.XRightInfoPanelText));
 		picker.XPreviousCar();

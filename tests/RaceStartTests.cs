@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -11,7 +13,7 @@ public class RaceStartTests : Scene
 
 		Assert.True(race.XCar5.activeSelf);
 		Assert.Same(race.XCar5, race.XSPawnedPlayerCar);
-		Assert.True(race.XCar4 == null && race.XCar24 == null);
+		Assert.Equal(new[] { race.XCar5 }, Engine.Objects.Where(o => Regex.IsMatch(o.name, "^XCar\\d+$")));
 		Assert.Same(race.XCar5.transform, race.XRCCCam.GetComponent<RCC_Camera>().playerCar);
 		Assert.Same(race.XCar5.GetComponent<RCC_CarControllerV3>(), race.XHUD.GetComponent<RCC_MobileButtons>().carControllers);
 		Assert.Equal(RigidbodyConstraints.FreezePosition, race.XAICar3.GetComponent<Rigidbody>().constraints);
