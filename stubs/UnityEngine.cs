@@ -54,7 +54,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return Engine.objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+			return Engine.ActiveComponents<T>().FirstOrDefault();
 		}
 	}
 
@@ -273,10 +273,12 @@ namespace UnityEngine
 
 		public static IEnumerable<Component> ComponentsOf(GameObject o) => o.components;
 
+		internal static IEnumerable<T> ActiveComponents<T>() => objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<T>();
+
 		/// <summary>Awake, then Start, on the scripts of active objects that have not had them.</summary>
 		public static void StartScripts()
 		{
-			var scripts = objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			var scripts = ActiveComponents<MonoBehaviour>().ToList();
 			foreach (var s in scripts.Where(s => !s.awoken)) { s.awoken = true; Call(s, "Awake"); }
 			foreach (var s in scripts.Where(s => !s.started)) { s.started = true; Call(s, "Start"); }
 		}
@@ -294,7 +296,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = FrameTime * Time.timeScale;
 			StartScripts();
-			foreach (var s in objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
+			foreach (var s in ActiveComponents<MonoBehaviour>().ToList())
 				if (!s.destroyed && s.gameObject.activeSelf) Call(s, "Update");
 			foreach (var r in routines.ToList())
 			{
