@@ -277,7 +277,7 @@ public GameObject XTrack7;
 	}
 
 		public void XNextTrack() {
-			if (XSelectedTrack < 3) {
+			if (XSelectedTrack < 7) {
 				XSelectedTrack++;
 			XUpdateTrackScreen();
 			}
@@ -618,14 +618,14 @@ Time.timeScale=1;
 	}
 
 	/// <summary>
-	/// Opens driver selection with the first driver's model shown. The coin count is copied here
+	/// Opens driver selection with the selected driver's model shown. The coin count is copied here
 	/// because this panel has its own label.
 	/// </summary>
 	public void XArcadeMode() {
 		XGameModeSelect.SetActive (false);
 		XGirlSelectPhase.SetActive (true);
 		
-		XGirl1.SetActive (true);
+		XUpdateGirlsPanel ();
 		XGirlsCoinsIndicator.GetComponent<Text>().text=XPlayersCoins.ToString();
 	}
 
@@ -637,6 +637,19 @@ Time.timeScale=1;
 		XGirl2.SetActive (false);
 		XGirl3.SetActive (false);
 		XGirl4.SetActive (false);
+		XGirl5.SetActive (false);
+		XGirl6.SetActive (false);
+		XGirl7.SetActive (false);
+		XGirl8.SetActive (false);
+		XGirl9.SetActive (false);
+		XGirl10.SetActive (false);
+		XGirl11.SetActive (false);
+		XGirl12.SetActive (false);
+		XGirl13.SetActive (false);
+		XGirl14.SetActive (false);
+		XGirl15.SetActive (false);
+		XGirl16.SetActive (false);
+		XGirl17.SetActive (false);
 
 		
 	}
@@ -678,7 +691,7 @@ Time.timeScale=1;
 	public void XChooseBuggyBack() {
 
 		XPlayerSelectCam.GetComponent<OrbitCamera> ().distance = 4.47f;
-		XGirl1.SetActive (true);
+		XUpdateGirlsPanel ();
 		XGirlSelectPhase.SetActive (true);
 		XBuggySelectPhase.SetActive (false);
 

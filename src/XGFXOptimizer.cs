@@ -22,9 +22,8 @@ public class XGFXOptimizer : MonoBehaviour {
 
 		if(FindObjectOfType<RCC_Camera>()){
 			FindObjectOfType<RCC_Camera>().ChangeCamera();
+			FindObjectOfType<RCC_Camera>().ChangeCamera();
 		}
-
-		FindObjectOfType<RCC_Camera>().ChangeCamera();
 
 	}
 

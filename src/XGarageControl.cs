@@ -661,9 +661,18 @@ public class XGarageControl : MonoBehaviour {
 		XBrakes3.SetActive(false);
 		
 		
-		// Only car 1's saved brakes, spoiler and rims are shown. The Q2 and Q3 values are stored
-		// and set, but they are never read here.
-		switch(XSelectedBrakesQ1) {
+		// The brakes shown are the selected car's. The spoiler and rims shown are car 1's, the only
+		// ones that the rim buttons step.
+		int XSelectedBrakes = XSelectedBrakesQ1;
+		switch(XSelectedQuickRaceCar) {
+		case 2:
+			XSelectedBrakes = XSelectedBrakesQ2;
+			break;
+		case 3:
+			XSelectedBrakes = XSelectedBrakesQ3;
+			break;
+		}
+		switch(XSelectedBrakes) {
 			
 			case 1:
 			XBrakes1.SetActive(true);

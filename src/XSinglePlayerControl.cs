@@ -144,8 +144,9 @@ public class XSinglePlayerControl : MonoBehaviour {
 		PlayerPrefs.SetString ("XGoingToScene", "XMainScreen");
 
 		// The quick-race index comes from the "XSelectedQuickRaceCar" key, not the "XSelectedCar"
-		// key written by the car-select screen.
-		XSelectedCar = PlayerPrefs.GetInt ("XSelectedQuickRaceCar");
+		// key written by the car-select screen. Before the garage saves one, car 1 is raced, the
+		// car the garage starts on.
+		XSelectedCar = PlayerPrefs.GetInt ("XSelectedQuickRaceCar", 1);
 		Debug.Log (XSelectedCar);
 
 		// Any mode other than "XCareerFreeRide", including an empty string, spawns at the

@@ -25,6 +25,11 @@ public class admobdemo : MonoBehaviour {
 		
 	}
 	
+	void OnDestroy () {
+		Admob.Instance ().bannerEventHandler -= onBannerEvent;
+		Admob.Instance ().interstitialEventHandler -= onInterstitialEvent;
+	}
+	
 	public void XShowBanner(string XBannerPosition) {
 		// "Bottom" or an empty string puts the banner at the bottom and "Top" puts it at the top.
 		// Any other string shows nothing.

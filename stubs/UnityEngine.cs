@@ -186,7 +186,7 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, object> saved = new Dictionary<string, object>();
 
-		public static int GetInt(string key) => saved.TryGetValue(key, out var v) && v is int i ? i : 0;
+		public static int GetInt(string key, int defaultValue = 0) => saved.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
 		public static void SetInt(string key, int value) => saved[key] = value;
 		public static float GetFloat(string key) => saved.TryGetValue(key, out var v) && v is float f ? f : 0;
 		public static void SetFloat(string key, float value) => saved[key] = value;
@@ -358,7 +358,8 @@ namespace UnityEngine
 		static void Erase(Object o)
 		{
 			o.destroyed = true;
-			if (o is GameObject g) foreach (var c in g.components) c.destroyed = true;
+			if (o is MonoBehaviour m && m.awoken) Call(m, "OnDestroy");
+			if (o is GameObject g) foreach (var c in g.components) Erase(c);
 		}
 
 		// As in Unity, an exception in a script's message is logged and the engine goes on.

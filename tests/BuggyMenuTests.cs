@@ -49,6 +49,18 @@ public class BuggyMenuTests : Scene
 		Assert.True(menu.XGameModeSelect.activeSelf && !menu.XGirlSelectPhase.activeSelf);
 		menu.XBackToMainMenu();
 		Assert.True(menu.XFirstCam.activeSelf && !menu.XPlayerSelectCam.activeSelf && menu.XCenterGirls.activeSelf);
+
+		menu.XArcadeMode();
+		Assert.True(menu.XGirl2.activeSelf && !menu.XGirl1.activeSelf);
+		for (int i = 0; i < 3; i++)
+			menu.XNextGirl();
+		menu.XGirlSelectBack();
+		Assert.False(menu.XGirl5.activeSelf);
+		menu.XArcadeMode();
+		menu.XGoChooseBuggy();
+		menu.XChooseBuggyBack();
+		Assert.True(menu.XGirl5.activeSelf && !menu.XGirl1.activeSelf);
+		Assert.Equal("Lucy", TextOf(menu.XGirlNameText));
 	}
 
 	[Fact]
@@ -115,17 +127,21 @@ public class BuggyMenuTests : Scene
 			menu.XNextTOD();
 			menu.XNextRealism();
 			menu.XNextBuggy();
+			menu.XNextTrack();
 		}
-		Assert.Equal(("6 LAPS", "NIGHT", "SIMULATOR", "Sand Storm"), (TextOf(menu.XLapsIndicatorText), TextOf(menu.XTODIndicatorText), TextOf(menu.XRealismIndicatorText), TextOf(menu.XBuggyNameText)));
-		Assert.Equal((6, 3, 3, 7), (menu.XSelectedLaps, menu.XSelectedTOD, menu.XSelectedDrivingRealism, menu.XSelectedBuggy));
+		Assert.Equal(("6 LAPS", "NIGHT", "SIMULATOR", "Sand Storm", "Track 7"), (TextOf(menu.XLapsIndicatorText), TextOf(menu.XTODIndicatorText), TextOf(menu.XRealismIndicatorText), TextOf(menu.XBuggyNameText), TextOf(menu.XTrackNameText)));
+		Assert.Equal((6, 3, 3, 7, 7), (menu.XSelectedLaps, menu.XSelectedTOD, menu.XSelectedDrivingRealism, menu.XSelectedBuggy, menu.XSelectedTrack));
+		menu.XPlayTheGame();
+		Assert.Equal("XBuggyCircuit6", LastLevel);
 		for (int i = 0; i < 10; i++)
 		{
 			menu.XPreviousLaps();
 			menu.XPreviousTOD();
 			menu.XPreviousRealism();
 			menu.XPreviousBuggy();
+			menu.XPreviousTrack();
 		}
-		Assert.Equal((2, 1, 1, 1), (menu.XSelectedLaps, menu.XSelectedTOD, menu.XSelectedDrivingRealism, menu.XSelectedBuggy));
+		Assert.Equal((2, 1, 1, 1, 1), (menu.XSelectedLaps, menu.XSelectedTOD, menu.XSelectedDrivingRealism, menu.XSelectedBuggy, menu.XSelectedTrack));
 	}
 
 	[Fact]

@@ -15,6 +15,10 @@ public class GarageTests : Scene
 		garage = Open<XGarageControl>();
 		Assert.True(garage.XRims4.activeSelf && !garage.XRims1.activeSelf);
 		Assert.True(garage.XBrakes2.activeSelf && !garage.XBrakes1.activeSelf);
+		garage.XNextCar();
+		garage.XBrakesLevel3();
+		Assert.True(garage.XBrakes3.activeSelf && !garage.XBrakes2.activeSelf);
+		Assert.Equal((2, 3), (PlayerPrefs.GetInt("XSelectedBrakesQ1"), PlayerPrefs.GetInt("XSelectedBrakesQ2")));
 
 		var car = Open<XPCApplySettings>();
 		Assert.True(car.XRim4FL.activeSelf && car.XRim4RR.activeSelf);

@@ -6,8 +6,12 @@ public class SinglePlayerTests : Scene
 	[Fact]
 	public void J12_QuickRaceCarSpawnsAtTheFreeRidePointAndEscapeLeaves()
 	{
-		PlayerPrefs.SetInt("XSelectedQuickRaceCar", 3);
 		var control = Open<XSinglePlayerControl>();
+		Assert.Equal("XPrefabDodger(Clone)", control.XSPawnedPlayerCar.name);
+		Assert.Same(control.XSPawnedPlayerCar.transform, control.XRCCCam.GetComponent<RCC_Camera>().playerCar);
+
+		PlayerPrefs.SetInt("XSelectedQuickRaceCar", 3);
+		control = Open<XSinglePlayerControl>();
 		var car = control.XSPawnedPlayerCar;
 		Assert.Equal("XPrefabCrimson(Clone)", car.name);
 		Assert.Equal(control.XSpawnPoint1Freeride.transform.position, car.transform.position);
