@@ -357,6 +357,7 @@ namespace UnityEngine
 
 		static void Erase(Object o)
 		{
+			if (o.destroyed) return;
 			o.destroyed = true;
 			if (o is MonoBehaviour m && m.awoken) Call(m, "OnDestroy");
 			if (o is GameObject g) foreach (var c in g.components) Erase(c);
