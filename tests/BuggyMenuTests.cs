@@ -5,7 +5,7 @@ using Xunit;
 public class BuggyMenuTests : Scene
 {
 	[Fact]
-	public void J1_FirstRunGivesTenSavedCoinsAndSpanishTexts()
+	public void FirstRunGivesTenSavedCoinsAndSpanishTexts()
 	{
 		CultureInfo.CurrentUICulture = new CultureInfo("es-ES");
 		var menu = Open<XBuggyMenu>();
@@ -31,7 +31,7 @@ public class BuggyMenuTests : Scene
 	}
 
 	[Fact]
-	public void J2_DriverChoice()
+	public void DriverChoice()
 	{
 		var menu = Open<XBuggyMenu>();
 		menu.XPlay();
@@ -64,7 +64,7 @@ public class BuggyMenuTests : Scene
 	}
 
 	[Fact]
-	public void J3_BuggyChoice()
+	public void BuggyChoice()
 	{
 		var menu = Open<XBuggyMenu>();
 		menu.XGoChooseBuggy();
@@ -82,7 +82,7 @@ public class BuggyMenuTests : Scene
 	}
 
 	[Fact]
-	public void J4_TrackAndRaceOptions()
+	public void TrackAndRaceOptions()
 	{
 		var menu = Open<XBuggyMenu>();
 		menu.XGoChooseTrack();
@@ -145,7 +145,7 @@ public class BuggyMenuTests : Scene
 	}
 
 	[Fact]
-	public void J5_PlayTheGameSavesTheChoicesAndQuitShowsAnInterstitial()
+	public void PlayTheGameSavesTheChoicesAndQuitShowsAnInterstitial()
 	{
 		var menu = Open<XBuggyMenu>();
 		var ads = admob.Admob.Instance();

@@ -4,7 +4,7 @@ using Xunit;
 public class BuggyRaceTests : Scene
 {
 	[Fact]
-	public void J6_TheSavedBuggyIsRacedAtTheSavedTimeOfDay()
+	public void TheSavedBuggyIsRacedAtTheSavedTimeOfDay()
 	{
 		PlayerPrefs.SetInt("XSelectedBuggy", 3);
 		PlayerPrefs.SetInt("XSelectedRaceTime", 3);
@@ -34,7 +34,7 @@ public class BuggyRaceTests : Scene
 	}
 
 	[Fact]
-	public void J7_PauseAndOptionsMenus()
+	public void PauseAndOptionsMenus()
 	{
 		var race = Open<XRaceControl>();
 		race.XPauseMenuButton();
@@ -48,7 +48,7 @@ public class BuggyRaceTests : Scene
 	}
 
 	[Fact]
-	public void J8_CoinPickupIsSavedHiddenAndBackAfterFiveSeconds()
+	public void CoinPickupIsSavedHiddenAndBackAfterFiveSeconds()
 	{
 		PlayerPrefs.SetInt("XPlayersCoins", 4);
 		var race = Open<XRaceControl>();
@@ -76,7 +76,7 @@ public class BuggyRaceTests : Scene
 	}
 
 	[Fact]
-	public void J9_ResultsResetQuitPrizeAndThrottleUnlock()
+	public void ResultsResetQuitPrizeAndThrottleUnlock()
 	{
 		var race = Open<XRaceControl>();
 		race.XShowResultsPanel(1);

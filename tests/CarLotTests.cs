@@ -4,7 +4,7 @@ using Xunit;
 public class CarLotTests : Scene
 {
 	[Fact]
-	public void J13_FirstCarIsBoughtWithEnoughCash()
+	public void FirstCarIsBoughtWithEnoughCash()
 	{
 		PlayerPrefs.SetInt("XPlayerCash", 16000);
 		var lot = Open<XCarLotControl>();

@@ -6,7 +6,7 @@ using Xunit;
 public class CarPickerTests : Scene
 {
 	[Fact]
-	public void J10_CarAndTrackAreChosenSavedAndLoaded()
+	public void CarAndTrackAreChosenSavedAndLoaded()
 	{
 		var picker = Open<XSelectCarControll>();
 		picker.XNextCar();

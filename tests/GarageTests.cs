@@ -4,7 +4,7 @@ using Xunit;
 public class GarageTests : Scene
 {
 	[Fact]
-	public void J16_RimsAndBrakesAreKeptBetweenVisitsAndTheRimsRaced()
+	public void RimsAndBrakesAreKeptBetweenVisitsAndTheRimsRaced()
 	{
 		var garage = Open<XGarageControl>();
 		garage.XNextRims();
@@ -26,7 +26,7 @@ public class GarageTests : Scene
 	}
 
 	[Fact]
-	public void J18_BodyPaintAppliesAndKeepsTheColourAndCancelRestoresIt()
+	public void BodyPaintAppliesAndKeepsTheColourAndCancelRestoresIt()
 	{
 		var garage = Open<XGarageControl>();
 		var picker = garage.XColorPicker.GetComponent<ColorPicker>();
@@ -56,7 +56,7 @@ public class GarageTests : Scene
 	}
 
 	[Fact]
-	public void J14_EachPanelOpensAndCloses()
+	public void EachPanelOpensAndCloses()
 	{
 		var garage = Open<XGarageControl>();
 		var pairs = new (string open, string close, GameObject panel, GameObject from)[]
@@ -95,7 +95,7 @@ public class GarageTests : Scene
 	}
 
 	[Fact]
-	public void J15_CarBrowseShowsStatsTargetsTheCameraAndStopsAtThree()
+	public void CarBrowseShowsStatsTargetsTheCameraAndStopsAtThree()
 	{
 		var garage = Open<XGarageControl>();
 		var picker = garage.XColorPicker.GetComponent<ColorPicker>();
@@ -134,7 +134,7 @@ public class GarageTests : Scene
 	}
 
 	[Fact]
-	public void J17_EnginePartsShowNameStatsAndCareerPrice()
+	public void EnginePartsShowNameStatsAndCareerPrice()
 	{
 		PlayerPrefs.SetString("XGarageMode", "XQuickRace");
 		var garage = Open<XGarageControl>();
@@ -155,7 +155,7 @@ public class GarageTests : Scene
 	}
 
 	[Fact]
-	public void J19_RaceByPlayModeAndExitAndEscapeLeave()
+	public void RaceByPlayModeAndExitAndEscapeLeave()
 	{
 		PlayerPrefs.SetString("XPlayMode", "XQuickRaceGarage");
 		var garage = Open<XGarageControl>();

@@ -5,7 +5,7 @@ using Xunit;
 public class GfxTests : Scene
 {
 	[Fact]
-	public void J20_CalibrationFillsTheBarShowsTheResultThenAppliesIt()
+	public void CalibrationFillsTheBarShowsTheResultThenAppliesIt()
 	{
 		var gfx = Open<XGFXOptimizer>();
 		Assert.NotEqual(0, Object.FindObjectOfType<RCC_Camera>().cameraMode);

@@ -4,7 +4,7 @@ using Xunit;
 public class MiniMapTests : Scene
 {
 	[Fact]
-	public void J25_Fire1CreatesItemsAndHPlaysTheHitEffect()
+	public void Fire1CreatesItemsAndHPlaysTheHitEffect()
 	{
 		var example = Open<bl_CreateItemExample>();
 		var map = Object.FindObjectOfType<bl_MiniMap>();

@@ -4,7 +4,7 @@ using Xunit;
 public class MiscTests : Scene
 {
 	[Fact]
-	public void J21_APartIsPaintedWithTheNamedFinishAndAnUnknownNameChangesNothing()
+	public void APartIsPaintedWithTheNamedFinishAndAnUnknownNameChangesNothing()
 	{
 		var paint = Open<XPaintMe>();
 		var part = paint.XPartToPaint1.GetComponent<Renderer>();
@@ -18,7 +18,7 @@ public class MiscTests : Scene
 	}
 
 	[Fact]
-	public void J22_BannerPlacesAndInterstitials()
+	public void BannerPlacesAndInterstitials()
 	{
 		var ads = Open<admobdemo>();
 		var admob = global::admob.Admob.Instance();
@@ -44,7 +44,7 @@ public class MiscTests : Scene
 	}
 
 	[Fact]
-	public void J23_RateOpensTheStoreLink()
+	public void RateOpensTheStoreLink()
 	{
 		var rate = Open<RateApp>();
 		rate.Rate();
@@ -52,7 +52,7 @@ public class MiscTests : Scene
 	}
 
 	[Fact]
-	public void J24_MainMenuAndGarageLinks()
+	public void MainMenuAndGarageLinks()
 	{
 		Open<XGameControl>().XQuitToMainMenuButton();
 		Assert.Equal("XMainMenuScene", LastLevel);

@@ -6,7 +6,7 @@ using Xunit;
 public class RaceStartTests : Scene
 {
 	[Fact]
-	public void J11_SavedCarIsKeptFrozenAndReleasedAtGo()
+	public void SavedCarIsKeptFrozenAndReleasedAtGo()
 	{
 		PlayerPrefs.SetInt("XSelectedCar", 5);
 		var race = Open<XSceneController>();

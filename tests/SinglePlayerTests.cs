@@ -4,7 +4,7 @@ using Xunit;
 public class SinglePlayerTests : Scene
 {
 	[Fact]
-	public void J12_QuickRaceCarSpawnsAtTheFreeRidePointAndEscapeLeaves()
+	public void QuickRaceCarSpawnsAtTheFreeRidePointAndEscapeLeaves()
 	{
 		var control = Open<XSinglePlayerControl>();
 		Assert.Equal("XPrefabDodger(Clone)", control.XSPawnedPlayerCar.name);
