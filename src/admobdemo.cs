@@ -15,8 +15,7 @@ public class admobdemo : MonoBehaviour {
 		// Handlers are attached before initAdmob, so events raised during setup reach them.
 		Admob.Instance ().bannerEventHandler += onBannerEvent;
 		Admob.Instance().interstitialEventHandler+= onInterstitialEvent;
-		Admob ad = Admob.Instance ();
-		ad.initAdmob ("ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_UNIT_ID", "ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_UNIT_ID");
+		Admob.Instance ().initAdmob ("ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_UNIT_ID", "ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_UNIT_ID");
 		if (XShowBannerOnStart) {
 			XShowBanner ("Top");
 		}
